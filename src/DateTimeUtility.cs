@@ -50,14 +50,13 @@ namespace LordeVan.Utilities.General
         /// <returns>String representation of the date with a timezone offset</returns>
         public static string GetStringDateWithOffset(string stringDateToParse, int offset)
         {
-            // With negative offsets both parts are negative. -330 gives hrs -5 and min -30,
-            // producing "-5:-30", which DateTime.Parse may reject. Positive 210 gives "3:30".
+            // With negative offsets both parts are negative, so the sign is written once and then
+            // both parts without one: -330 gives "-5:30" and 210 gives "+3:30".
             int min = offset % 60;
             int hrs = offset / 60;
 
-            // No "+" is added, so positive offsets are appended as "3:30". The date string must
-            // end right where the offset belongs.
-            string timeZone = string.Format("{0}:{1}", hrs.ToString(), min.ToString().PadLeft(2, '0'));
+            // The date string must end right where the offset belongs.
+            string timeZone = string.Format("{0}{1}:{2}", offset < 0 ? "-" : "+", Math.Abs(hrs).ToString(), Math.Abs(min).ToString().PadLeft(2, '0'));
 
             stringDateToParse += timeZone;
 

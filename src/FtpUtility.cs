@@ -219,13 +219,13 @@ namespace LordeVan.Utilities.General
         {
             // FtpWebRequest has no public way to set this, so its private method table is changed
             // by reflection. KnownMethodInfo is static, so the change applies to every
-            // FtpWebRequest in the process, not only to this instance. If a field name is not
-            // found, GetField returns null and the constructor fails on the next line.
+            // FtpWebRequest in the process, not only to this instance. Each field is looked up by
+            // its .NET Framework name, then by its Mono name.
             var ftp = typeof(FtpWebRequest);
-            var info = ftp.GetField("m_MethodInfo", BindingFlags.NonPublic | BindingFlags.Instance);
+            var info = ftp.GetField("m_MethodInfo", BindingFlags.NonPublic | BindingFlags.Instance) ?? ftp.GetField("_methodInfo", BindingFlags.NonPublic | BindingFlags.Instance);
 
             var fiv = info.FieldType;
-            var lst = fiv.GetField("KnownMethodInfo", BindingFlags.NonPublic | BindingFlags.Static);
+            var lst = fiv.GetField("KnownMethodInfo", BindingFlags.NonPublic | BindingFlags.Static) ?? fiv.GetField("s_knownMethodInfo", BindingFlags.NonPublic | BindingFlags.Static);
             var known = (Array)lst.GetValue(null);           
             var fi = fiv.GetField("Flags", BindingFlags.NonPublic | BindingFlags.Instance);
 
@@ -404,9 +404,9 @@ namespace LordeVan.Utilities.General
 
             // The CRLF check must come first. Splitting "a\r\nb" on '\n' alone would leave "a\r"
             // with a trailing carriage return.
-            if (strResult.Contains(Environment.NewLine))
+            if (strResult.Contains("\r\n"))
             {
-                return strResult.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                return strResult.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             }
             else if (strResult.Contains("\n"))
             {

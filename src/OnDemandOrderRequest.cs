@@ -47,6 +47,17 @@ namespace LordeVan.Utilities.General
         private OnDemandParcelRequests _Parcels = new OnDemandParcelRequests();
 
         /// <summary>
+        /// DataContractSerializer runs no field initializers, so the wrapped objects are made here
+        /// before the members are read.
+        /// </summary>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _Order = new OnDemandOrder();
+            _Parcels = new OnDemandParcelRequests();
+        }
+
+        /// <summary>
         /// Rebuilds the order's parcel list from the requests on every call, replacing any parcels
         /// assigned earlier; the same order instance is returned each time.
         /// </summary>

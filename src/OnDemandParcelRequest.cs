@@ -50,5 +50,15 @@ namespace LordeVan.Utilities.General
             return _parcel;
         }
         private OnDemandParcel _parcel = new OnDemandParcel();
+
+        /// <summary>
+        /// DataContractSerializer runs no field initializers, so the wrapped parcel is made here
+        /// before the members are read.
+        /// </summary>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _parcel = new OnDemandParcel();
+        }
     }
 }

@@ -18,8 +18,8 @@ namespace LordeVan.Utilities.General
 
         /// <summary>
         /// Rebuilds the tree using local names only. A leaf keeps only its text, and mixed text
-        /// alongside child elements is dropped. Namespace declarations are removed, but attributes
-        /// that carry a namespace keep it.
+        /// alongside child elements is dropped. Namespace declarations are removed, and every
+        /// other attribute keeps its local name only.
         /// </summary>
         public static XElement RemoveAllNamespaces(XElement root)
         {
@@ -37,7 +37,7 @@ namespace LordeVan.Utilities.General
             newEl.ReplaceAttributes(
                 from attr in root.Attributes()
                 where !attr.IsNamespaceDeclaration
-                select attr);
+                select new XAttribute(attr.Name.LocalName, attr.Value));
 
             return newEl;
         }
@@ -56,7 +56,7 @@ namespace LordeVan.Utilities.General
 
         /// <summary>
         /// Skips a leading declaration or processing instructions, then clears attributes
-        /// recursively. Child elements that have no children keep their attributes.
+        /// recursively in every child element.
         /// </summary>
         public static void RemoveAllAttributes(XmlNode node)
         {
@@ -68,7 +68,7 @@ namespace LordeVan.Utilities.General
 
             foreach (XmlNode cNode in node.ChildNodes)
             {
-                if (cNode.NodeType == XmlNodeType.Element && cNode.HasChildNodes)
+                if (cNode.NodeType == XmlNodeType.Element)
                 { RemoveAllAttributes(cNode); }
             }
         }

@@ -11,9 +11,8 @@ namespace LordeVan.Utilities.General.Simplified
     /// The KnownType lets an OnDemandParcels instance be sent where Parcels is declared. XmlRoot
     /// affects only XmlSerializer, not the DataContractSerializer.
     /// </summary>
-    [DataContract(Namespace = "Simplified")]
     [KnownType(typeof(OnDemandParcels))]
-    [CollectionDataContract(Name = "Parcels")]
+    [CollectionDataContract(Name = "Parcels", Namespace = "Simplified")]
     [XmlRoot(ElementName = "Parcels")]
     public class Parcels : List<Parcel>
     {

@@ -8,10 +8,9 @@ using System.ServiceModel;
 namespace LordeVan.Utilities.General.Simplified
 {
     /// <summary>
-    /// Marked DataContract instead of CollectionDataContract. It shares the RouteStops XmlRoot name
-    /// with the RouteStops class.
+    /// It shares the RouteStops XmlRoot name with the RouteStops class.
     /// </summary>
-    [DataContract(Namespace = "Simplified")]
+    [CollectionDataContract(Namespace = "Simplified")]
     [XmlRoot(ElementName = "RouteStops")]
     public class RouteStatusCodes : List<RouteStatusCode>
     {

@@ -44,8 +44,8 @@ namespace LordeVan.Utilities.General.Simplified
         public Address address { get { return _address; } set { _address = value; } }
 
         /// <summary>
-        /// The element type is RouteStatusCodes, which is not a CollectionDataContract, so its
-        /// items are written through the DataContract of that class.
+        /// The element type is RouteStatusCodes, a CollectionDataContract, so its items are
+        /// written as a list.
         /// </summary>
         [DataMember(IsRequired = true)]
         public RouteStatusCodes statusCodes { get { return _statusCodes; } set { _statusCodes = value; } }

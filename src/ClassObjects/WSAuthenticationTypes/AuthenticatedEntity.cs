@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using LordeVan.Utilities.General.ClassObjects.Base;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using XStreamObjects;
 
 namespace LordeVan.Utilities.General.ClassObjects.WSAuthenticationTypes
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using LordeVan.Utilities.General.ClassObjects;
-using LordeVan.General.Exceptions;
 using LordeVan.Utilities.General;
 
 namespace LordeVan.General.PluginAssembly

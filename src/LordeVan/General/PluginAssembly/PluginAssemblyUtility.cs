@@ -31,6 +31,27 @@ namespace LordeVan.General.PluginAssembly
 		}
 
 		/// <summary>
+		/// Loads the assembly and lists the interfaces implemented by its classes.
+		/// </summary>
+		/// <param name="assemblyBytes">Raw assembly image.</param>
+		/// <returns>Full names of the interfaces, each once.</returns>
+		public string[] getInterfacesFromBytes(ref byte[] assemblyBytes)
+		{
+			Assembly assembly = Assembly.Load(assemblyBytes);
+			if (assembly == null)
+			{
+				throw new Exception("GetInterfacesFromBytes, Failed to load assembly");
+			}
+
+			return GetTypesLoaded(assembly)
+				.Where(type => type.IsClass)
+				.SelectMany(type => type.GetInterfaces())
+				.Select(type => type.FullName)
+				.Distinct()
+				.ToArray();
+		}
+
+		/// <summary>
 		/// Returns the types of the assembly that could be loaded.
 		/// </summary>
 		/// <param name="assembly">Assembly to inspect.</param>
