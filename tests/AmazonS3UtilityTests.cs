@@ -11,18 +11,18 @@ namespace LordeVan.Utilities.General.Tests
     public class AmazonS3UtilityTests
     {
         private readonly string bucket = "bucket-" + Guid.NewGuid().ToString("N");
+        private readonly string folder = TestFolders.NewFolder();
+
+        public AmazonS3UtilityTests()
+        {
+            Environment.SetEnvironmentVariable("AMAZON_S3_STUB_FOLDER", folder);
+        }
 
         private static AmazonS3Utility ComClient()
         {
             var s3 = new AmazonS3Utility();
             s3.initialize("access", "secret", "us-east-1");
             return s3;
-        }
-
-        private string StoredFile(string key)
-        {
-            string folder = Environment.GetEnvironmentVariable("AMAZON_S3_STUB_FOLDER");
-            return Path.Combine(string.IsNullOrEmpty(folder) ? Path.Combine(Path.GetTempPath(), "amazon-s3") : folder, bucket, key);
         }
 
         [Fact]
@@ -54,7 +54,7 @@ namespace LordeVan.Utilities.General.Tests
 
                 Assert.True(s3.UploadData(ref data, "m.bin", bucket));
 
-                Assert.Equal(new[] { "x-amz-meta-order: 7", "x-amz-meta-driver: 12" }, File.ReadAllLines(StoredFile("m.bin") + ".metadata"));
+                Assert.Equal(new[] { "x-amz-meta-order: 7", "x-amz-meta-driver: 12" }, File.ReadAllLines(Path.Combine(folder, bucket, "m.bin.metadata")));
             }
         }
 

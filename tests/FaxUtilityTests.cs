@@ -8,12 +8,16 @@ namespace LordeVan.Utilities.General.Tests
     public class FaxUtilityTests
     {
         private readonly string server = "fax-" + Guid.NewGuid().ToString("N");
+        private readonly string outbox = TestFolders.NewFolder();
+
+        public FaxUtilityTests()
+        {
+            Environment.SetEnvironmentVariable("FAX_OUTBOX_FOLDER", outbox);
+        }
 
         private string[] Sent(string number)
         {
-            string outbox = Environment.GetEnvironmentVariable("FAX_OUTBOX_FOLDER");
-            string folder = Path.Combine(string.IsNullOrEmpty(outbox) ? Path.Combine(Path.GetTempPath(), "fax-outbox") : outbox, server, number);
-            return Directory.GetFiles(folder);
+            return Directory.GetFiles(Path.Combine(outbox, server, number));
         }
 
         [Fact]
