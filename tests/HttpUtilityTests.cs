@@ -54,26 +54,26 @@ namespace LordeVan.Utilities.General.Tests
         }
 
         [Fact]
-        public void PostsFormDataAndReturnsTheReply()
+        public async Task PostsFormDataAndReturnsTheReply()
         {
             Task server = Answer(200, "accepted");
 
             Assert.Equal("accepted", HttpUtility.SendHttp("order=7&note=" + HttpUtility.UrlEncode("a b&c"), url));
 
-            server.Wait(5000);
+            await server;
             Assert.Equal("order=7&note=a+b%26c", body);
             Assert.Equal("application/x-www-form-urlencoded", contentType);
             Assert.Null(soapAction);
         }
 
         [Fact]
-        public void PostsSoapWithItsAction()
+        public async Task PostsSoapWithItsAction()
         {
             Task server = Answer(200, "<ok/>");
 
             Assert.Equal("<ok/>", HttpUtility.SendHttp(Encoding.UTF8.GetBytes("<env/>"), url, "text/xml", "urn:track", null, null));
 
-            server.Wait(5000);
+            await server;
             Assert.Equal("<env/>", body);
             Assert.Equal("text/xml", contentType);
             Assert.Equal("urn:track", soapAction);
