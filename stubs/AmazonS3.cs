@@ -34,7 +34,7 @@ namespace Amazon
 
     public static class AWSClientFactory
     {
-        public static AmazonS3 CreateAmazonS3Client(AWSCredentials credentials, AmazonS3Config config)
+        public static AmazonS3 CreateAmazonS3Client(BasicAWSCredentials credentials, AmazonS3Config config)
         {
             return new AmazonS3Client(credentials, config);
         }
@@ -43,18 +43,12 @@ namespace Amazon
 
 namespace Amazon.Runtime
 {
-    public abstract class AWSCredentials { }
-
-    public class BasicAWSCredentials : AWSCredentials
+    /// <summary>
+    /// The local folder asks for no keys, so they are not kept.
+    /// </summary>
+    public class BasicAWSCredentials
     {
-        public BasicAWSCredentials(string accessKey, string secretKey)
-        {
-            AccessKey = accessKey;
-            SecretKey = secretKey;
-        }
-
-        public string AccessKey { get; private set; }
-        public string SecretKey { get; private set; }
+        public BasicAWSCredentials(string accessKey, string secretKey) { }
     }
 }
 
@@ -76,7 +70,7 @@ namespace Amazon.S3
     {
         private readonly string folder;
 
-        public AmazonS3Client(AWSCredentials credentials, AmazonS3Config config)
+        public AmazonS3Client(BasicAWSCredentials credentials, AmazonS3Config config)
         {
             folder = Environment.GetEnvironmentVariable("AMAZON_S3_STUB_FOLDER");
             if (string.IsNullOrEmpty(folder))
