@@ -1,5 +1,4 @@
 using System;
-using LordeVan.Utilities.General;
 using LordeVan.Utilities.General.Exceptions;
 
 namespace LordeVan.Utilities.General.Example

@@ -15,20 +15,16 @@ using Amazon.S3.Model;
 
 namespace Amazon
 {
+    /// <summary>
+    /// Every region is the same local folder, so the name is not kept.
+    /// </summary>
     public class RegionEndpoint
     {
-        public static readonly RegionEndpoint USWest1 = new RegionEndpoint("us-west-1");
-
-        private RegionEndpoint(string systemName)
-        {
-            SystemName = systemName;
-        }
-
-        public string SystemName { get; private set; }
+        public static readonly RegionEndpoint USWest1 = new RegionEndpoint();
 
         public static RegionEndpoint GetBySystemName(string systemName)
         {
-            return new RegionEndpoint(systemName);
+            return new RegionEndpoint();
         }
     }
 

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Threading;
-using LordeVan.Utilities.General;
 using Xunit;
 
 namespace LordeVan.Utilities.General.Tests

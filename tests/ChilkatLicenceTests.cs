@@ -1,5 +1,4 @@
 using System;
-using LordeVan.Utilities.General;
 using Xunit;
 
 namespace LordeVan.Utilities.General.Tests

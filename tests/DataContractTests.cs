@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
-using LordeVan.Utilities.General;
 using LordeVan.Utilities.General.ClassObjects;
 using LordeVan.Utilities.General.ClassObjects.Web.Request;
 using Xunit;

@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using System.Security.Authentication;
-using LordeVan.Utilities.General;
 using LordeVan.Utilities.General.Exceptions;
 using Xunit;
 

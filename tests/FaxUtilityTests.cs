@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using LordeVan.Utilities.General;
 using Xunit;
 
 namespace LordeVan.Utilities.General.Tests

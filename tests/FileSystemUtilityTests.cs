@@ -1,5 +1,4 @@
 using System.IO;
-using LordeVan.Utilities.General;
 using Xunit;
 
 namespace LordeVan.Utilities.General.Tests

@@ -3,9 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
-using LordeVan.Utilities.General;
 using Xunit;
 
 namespace LordeVan.Utilities.General.Tests

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using LordeVan.Utilities.General;
 using Xunit;
 
 namespace LordeVan.Utilities.General.Tests

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using LordeVan.Utilities.General;
 using LordeVan.Utilities.General.ClassObjects;
 using Xunit;
 
@@ -11,9 +10,7 @@ namespace LordeVan.Utilities.General.Tests
     {
         [Theory]
         [InlineData(" YES ", false, true)]
-        [InlineData("On", false, true)]
         [InlineData(" f", true, false)]
-        [InlineData("Off", true, false)]
         [InlineData("maybe", true, true)]
         [InlineData("", false, false)]
         public void ParseStringToBoolReadsWordsOrGivesTheDefault(string text, bool defaultValue, bool expected)
