@@ -299,6 +299,7 @@ namespace LordeVan.Utilities.General
                 // no session carries over between calls.
                 request.KeepAlive = false;
                 request.UsePassive = UsePassive;
+                request.EnableSsl = UseSSL;
                 // NLST returns bare names, one per line, with no size or date columns. The split
                 // below relies on that format.
                 request.Method = "NLST";
@@ -352,11 +353,11 @@ namespace LordeVan.Utilities.General
                                 subBuilder.Path += Folder;
                             }
                             Uri subUri = subBuilder.Uri;
-                            // These probe requests do not set UsePassive or EnableSsl, so they use
-                            // the FtpWebRequest defaults, not this instance's settings.
                             FtpWebRequest subrequest = (FtpWebRequest)FtpWebRequest.Create(subUri);
                             subrequest.KeepAlive = false;
                             subrequest.Method = "NLST";
+                            subrequest.EnableSsl = UseSSL;
+                            subrequest.UsePassive = UsePassive;
                             subrequest.Credentials = new NetworkCredential(Username, Password);
 
                             subReponse = (FtpWebResponse)subrequest.GetResponse();
@@ -497,6 +498,8 @@ namespace LordeVan.Utilities.General
                             FtpWebRequest subrequest = (FtpWebRequest)FtpWebRequest.Create(subUri);
                             subrequest.KeepAlive = false;
                             subrequest.Method = "NLST";
+                            subrequest.EnableSsl = UseSSL;
+                            subrequest.UsePassive = UsePassive;
                             subrequest.Credentials = new NetworkCredential(Username, Password);
 
                             subReponse = (FtpWebResponse)subrequest.GetResponse();
@@ -649,9 +652,10 @@ namespace LordeVan.Utilities.General
                     bytesRead = reader.Read(buffer, 0, Length);
                 }
 
-                // The delete runs only after the whole file has been copied and inside the same
-                // try block. A delete failure is therefore reported through this method's
-                // handlers.
+                // The local file is closed, and so flushed, before the remote file is deleted. The
+                // delete runs only after the whole file has been written and inside the same try
+                // block. A delete failure is therefore reported through this method's handlers.
+                localFileStream.Close();
                 if (blnDeleteFileFromFtp)
                     DeleteFile(strFile, strServerPath);
             }
@@ -686,6 +690,8 @@ namespace LordeVan.Utilities.General
                             FtpWebRequest subrequest = (FtpWebRequest)FtpWebRequest.Create(subUri);
                             subrequest.KeepAlive = false;
                             subrequest.Method = "NLST";
+                            subrequest.EnableSsl = UseSSL;
+                            subrequest.UsePassive = UsePassive;
                             subrequest.Credentials = new NetworkCredential(Username, Password);
 
                             subReponse = (FtpWebResponse)subrequest.GetResponse();
@@ -865,6 +871,8 @@ namespace LordeVan.Utilities.General
                             FtpWebRequest subrequest = (FtpWebRequest)FtpWebRequest.Create(subUri);
                             subrequest.KeepAlive = false;
                             subrequest.Method = "NLST";
+                            subrequest.EnableSsl = UseSSL;
+                            subrequest.UsePassive = UsePassive;
                             subrequest.Credentials = new NetworkCredential(Username, Password);
 
                             subReponse = (FtpWebResponse)subrequest.GetResponse();
@@ -959,9 +967,8 @@ namespace LordeVan.Utilities.General
                 request.Method = WebRequestMethods.Ftp.DownloadFile;
                 request.UseBinary = true;
                 request.Credentials = new NetworkCredential(Username, Password);
-                // UsePassive is not set here, so this request always uses the FtpWebRequest
-                // default instead of the UsePassive property.
                 request.EnableSsl = UseSSL;
+                request.UsePassive = UsePassive;
 
                 response = (FtpWebResponse)request.GetResponse();
                 reader = response.GetResponseStream();
@@ -1010,6 +1017,8 @@ namespace LordeVan.Utilities.General
                             FtpWebRequest subrequest = (FtpWebRequest)FtpWebRequest.Create(subUri);
                             subrequest.KeepAlive = false;
                             subrequest.Method = "NLST";
+                            subrequest.EnableSsl = UseSSL;
+                            subrequest.UsePassive = UsePassive;
                             subrequest.Credentials = new NetworkCredential(Username, Password);
 
                             subReponse = (FtpWebResponse)subrequest.GetResponse();
@@ -1255,6 +1264,7 @@ namespace LordeVan.Utilities.General
             // than this length declares.
             request.ContentLength = objDataStream.Length;
             request.EnableSsl   = UseSSL;
+            request.UsePassive  = UsePassive;
 
             int intBufferLength = 2048;
             byte[] bytBuffer = new byte[intBufferLength];

@@ -22,9 +22,9 @@ namespace LordeVan.Utilities.General.Tests
         private readonly string folder = "/t" + Guid.NewGuid().ToString("N");
         private readonly string local = TestFolders.NewFolder();
 
-        private static FtpUtility Connect()
+        private static FtpUtility Connect(string portSetting = "FTP_PORT", string portDefault = "2121", bool passive = true)
         {
-            string host = Setting("FTP_HOST", "127.0.0.1"), port = Setting("FTP_PORT", "2121");
+            string host = Setting("FTP_HOST", "127.0.0.1"), port = Setting(portSetting, portDefault);
             for (int attempt = 0; ; attempt++)
             {
                 try
@@ -36,7 +36,7 @@ namespace LordeVan.Utilities.General.Tests
                     Thread.Sleep(200);
                 }
             }
-            return new FtpUtility(host, Setting("FTP_USER", "ftptest"), Setting("FTP_PASSWORD", "ftptest-password"), port);
+            return new FtpUtility(host, Setting("FTP_USER", "ftptest"), Setting("FTP_PASSWORD", "ftptest-password"), port, passive);
         }
 
         private void MakeFolder()
@@ -71,6 +71,21 @@ namespace LordeVan.Utilities.General.Tests
 
             ftp.DeleteFile("b.bin", folder);
             Assert.Empty(ftp.GetFiles(null, folder));
+        }
+
+        [Fact]
+        public void PassiveAndSslSettingsAreHonoured()
+        {
+            // The server on FTP_ACTIVE_PORT refuses passive mode and, like the other, offers no TLS.
+            FtpUtility ftp = Connect("FTP_ACTIVE_PORT", "2122", false);
+            string name = Guid.NewGuid().ToString("N") + ".bin";
+
+            ftp.UploadBytes(new byte[] { 4, 5 }, name, "/");
+            Assert.Equal(new[] { name }, ftp.GetFiles(name, "/"));
+            Assert.Equal(new byte[] { 4, 5 }, ftp.DownloadFileToBytes(name, "/", true));
+
+            ftp.UseSSL = true;
+            Assert.ThrowsAny<WebException>(() => ftp.GetFiles(null, "/"));
         }
 
         [Fact]
