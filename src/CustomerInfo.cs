@@ -62,10 +62,11 @@ namespace LordeVan.Utilities.General
     }
 
     /// <summary>
-    /// Marked Serializable as well as DataContract, so it can be used by binary serialization too.
+    /// Marked Serializable as well as CollectionDataContract, so it can be used by binary
+    /// serialization too.
     /// </summary>
     [Serializable]
-    [DataContract(Namespace = "")]
+    [CollectionDataContract(Namespace = "")]
     [XmlRoot("CustomShippingLabels")]
     public class CustomShippingLabels : List<ShippingLabelRow>
     {

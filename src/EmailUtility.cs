@@ -34,8 +34,9 @@ namespace LordeVan.Utilities.General
         /// <param name="port">the port to be used to connect to the SMPT host</param>
         public void ConfigSMTP(string host, string username, string password, string encryption, int port)
         {
-            // A null encryption throws NullReferenceException. Anything ParseStringToBool treats
-            // as true also selects SSL, and SSL is checked before "tls".
+            // A null encryption selects neither. Anything ParseStringToBool treats as true also
+            // selects SSL, and SSL is checked before "tls".
+            encryption = encryption ?? "";
             if (encryption.ToLower().Equals("ssl") || GeneralUtility.ParseStringToBool(encryption))
             {
                 ConfigSMTP(host, username, password, true, port, false);
@@ -120,9 +121,11 @@ namespace LordeVan.Utilities.General
             }
             lastConnectMsg += imap.LastErrorText;
 
-            // The result of SelectMailbox is not checked, so a missing folder shows up only in
-            // lastConnectMsg.
-            imap.SelectMailbox(mailbox);
+            success = imap.SelectMailbox(mailbox);
+            if (!success)
+            {
+                throw new Exception(imap.LastErrorText);
+            }
             lastConnectMsg += imap.LastErrorText;
         }
 
@@ -131,9 +134,11 @@ namespace LordeVan.Utilities.General
         /// </summary>
         /// <param name="mailbox">Mail folder to switch to.</param>
         public void SetIMAPMailbox(string mailbox){
-            // The return value is ignored, so a failed switch leaves the previous folder selected
-            // without any error.
-            imap.SelectMailbox(mailbox);
+            // A failed switch throws, rather than leaving the previous folder selected.
+            if (!imap.SelectMailbox(mailbox))
+            {
+                throw new Exception(imap.LastErrorText);
+            }
         }
 
         /// <summary>
@@ -273,9 +278,11 @@ namespace LordeVan.Utilities.General
                 throw new Exception(mailman.LastErrorText);
             }
             lastConnectMsg = mailman.LastErrorText;
-            // The DeleteBundle result is not checked; if it fails the messages stay on the server
-            // and will be fetched again.
-            mailman.DeleteBundle(emails);
+            // A failed delete throws, so messages that stay on the server are not also handed on.
+            if (!mailman.DeleteBundle(emails))
+            {
+                throw new Exception(mailman.LastErrorText);
+            }
             return emails;
         }
 
@@ -302,12 +309,11 @@ namespace LordeVan.Utilities.General
         /// <returns>True if the emai is in valid format, otherwise false.</returns>
         public static bool isValidEmail(string inputEmail)
         {
-            // The pattern accepts a dotted name or a bracketed IPv4 address before a 2 to 4 letter
-            // or 1 to 3 digit ending. Longer top-level domains and '+' in the local part are
-            // rejected.
-            const string strRegex = @"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}" + // Hard typed RegEx to be used in initialization.
+            // The pattern accepts a dotted name or a bracketed IPv4 address before an ending of 2 or
+            // more letters or 1 to 3 digits; the local part may hold '+'.
+            const string strRegex = @"^([a-zA-Z0-9_\-\.\+]+)@((\[[0-9]{1,3}" + // Hard typed RegEx to be used in initialization.
                                     @"\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\" +
-                                    @".)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
+                                    @".)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$";
 
             // Builds a new Regex on every call; a null input throws ArgumentNullException.
             var re = new Regex(strRegex);

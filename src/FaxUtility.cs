@@ -8,16 +8,15 @@ namespace LordeVan.Utilities.General
     {
         /// <summary>
         /// Returns false on any failure instead of throwing; when no attachment is given, the text
-        /// is faxed from a temporary .txt file that is never deleted.
+        /// is faxed from a temporary .txt file that is deleted afterwards.
         /// </summary>
         public static bool send(string serverName, string FaxNumber, string text, string attachmentFileName)
         {
             FaxServer fx = new FaxServerClass();
+            string file = attachmentFileName;
 
             try
             {
-                string file = attachmentFileName;
-
                 if (string.IsNullOrEmpty(file))
                 {
                     file = Path.GetTempPath() + Guid.NewGuid().ToString() + ".txt";
@@ -39,6 +38,8 @@ namespace LordeVan.Utilities.General
             {
                 // Runs on success and failure alike, even when Connect itself threw.
                 fx.Disconnect();
+                if (file != attachmentFileName)
+                    File.Delete(file);
             }
         }
     }

@@ -114,8 +114,8 @@ namespace LordeVan.Utilities.General
 			}
 			catch (WebException ex)
 			{
-				// Network failures and error status codes both end up here; the server body is not
-				// passed on in this case.
+				// Network failures and error status codes both end up here; the exception reads the
+				// server body, if any, and closes its response stream, which frees the connection.
 				throw new HttpResponseException("The HTTP post failed.", ex);
 			}
 

@@ -37,10 +37,7 @@ namespace LordeVan.Utilities.General
         public string ValidationFailOver {get;set;}
         [DataMember]
         public string OriginAddressBarcode {get;set;}
-        /// <summary>
-        /// Unlike OriginAddressBarcode, this has no DataMember, so the data contract serializer
-        /// leaves it out, while XmlSerializer still writes it.
-        /// </summary>
+        [DataMember]
         public string DestAddressBarcode {get;set;}
         [DataMember]
         public string AutoPlaceOrder {get;set;}
@@ -140,10 +137,7 @@ namespace LordeVan.Utilities.General
         [DataMember]
         public string ContactPhone {get;set;}
         
-        /// <summary>
-        /// With no DataMember this is skipped by the data contract serializer, while the
-        /// destination counterpart does carry one.
-        /// </summary>
+        [DataMember]
         public string ContactEmail {get;set;}
 
         [DataMember]

@@ -8,7 +8,7 @@ namespace LordeVan.Utilities.General
     /// <summary>
     /// List wrapper so a set of images can be passed as a single contract type.
     /// </summary>
-    [DataContract(Namespace = "")]
+    [CollectionDataContract(Namespace = "")]
     [Serializable]
         public class ReportImages : List<ReportImage> { }
 

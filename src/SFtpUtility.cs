@@ -65,7 +65,8 @@ namespace LordeVan.Utilities.General
 
         /// <summary>
         /// Steps run in the order connect, authenticate, initialize SFTP; the first failure throws
-        /// with the library's last error text, so a constructed instance is always initialized.
+        /// with the library's last error text (once connected, the SFtp object is disposed first),
+        /// so a constructed instance is always initialized.
         /// </summary>
         private void Initialize(String host, String user, String password, int port, int connectTimeout, int idleTimeout, Boolean KeepSessionLog, Boolean VerboseLogging, Boolean ForceV3)
         {
@@ -83,10 +84,10 @@ namespace LordeVan.Utilities.General
                     if (sftp.InitializeSftp())
                     { Initialized = true; }
                     else
-                    { Initialized = false; throw new Exception(String.Format("SftpUtility - InitalizeSftp, failed: {0}", sftp.LastErrorText)); }
+                    { Initialized = false; Exception failure = new Exception(String.Format("SftpUtility - InitalizeSftp, failed: {0}", sftp.LastErrorText)); sftp.Dispose(); throw failure; }
                 }
                 else
-                { throw new Exception(String.Format("SftpUtility - AuthenticatePW, failed: {0}", sftp.LastErrorText)); }
+                { Exception failure = new Exception(String.Format("SftpUtility - AuthenticatePW, failed: {0}", sftp.LastErrorText)); sftp.Dispose(); throw failure; }
             }
             else
             { throw new Exception(String.Format("SftpUtility - Connect, failed: {0}", sftp.LastErrorText)); }
@@ -185,6 +186,7 @@ namespace LordeVan.Utilities.General
 
                     //Close handle
                     sftp.CloseHandle(handle);
+                    handle = null;
                 }
                 catch
                 {  throw; }
@@ -275,11 +277,13 @@ namespace LordeVan.Utilities.General
                         String coding = "ansi";
                         System.Text.StringBuilder fileContents = new System.Text.StringBuilder();
 
-                        // When the size cannot be read (-1), the file is reopened by its name
-                        // after the last backslash and read again in the same way.
+                        // When the size cannot be read (-1), the first handle is closed and the
+                        // file is reopened by its name after the last backslash and read again in
+                        // the same way.
                         if (fileSize == -1)
                         {
                             String fileName = remoteFile.Substring(remoteFile.LastIndexOf("\\") + 1);
+                            sftp.CloseHandle(handle);
                             handle = sftp.OpenFile(fileName, ReadOnly, OpenExisting);
                             if (handle != null)
                             {
@@ -331,7 +335,7 @@ namespace LordeVan.Utilities.General
 
         /// <summary>
         /// Reads until end of file. An empty chunk is an error only if end of file has not yet been
-        /// reached.
+        /// reached. The handle is closed either way.
         /// </summary>
         public Byte[] DownloadFileToBytes(String remoteFile)
         {
@@ -345,17 +349,21 @@ namespace LordeVan.Utilities.General
                     int fileSize = (int)sftp.GetFileSize32(handle, followLinks, isHandle);
                     List<Byte> fileData = new List<byte>();
 
-                    while (!sftp.Eof(handle))
+                    try
                     {
-                        Byte[] data = sftp.ReadFileBytes(handle, fileSize);
-                        if (data.Length > 0)
-                        { fileData.AddRange(data); }
-                        else if (!sftp.Eof(handle))
-                        { throw new Exception(String.Format("DownloadFileToBytes - ReadFileBytes, failed: {0}", sftp.LastErrorText)); }
-                    }
+                        while (!sftp.Eof(handle))
+                        {
+                            Byte[] data = sftp.ReadFileBytes(handle, fileSize);
+                            if (data.Length > 0)
+                            { fileData.AddRange(data); }
+                            else if (!sftp.Eof(handle))
+                            { throw new Exception(String.Format("DownloadFileToBytes - ReadFileBytes, failed: {0}", sftp.LastErrorText)); }
+                        }
 
-                    output = fileData.ToArray();
-                    sftp.CloseHandle(handle);
+                        output = fileData.ToArray();
+                    }
+                    finally
+                    { sftp.CloseHandle(handle); }
                 }
                 else
                 { throw new Exception(String.Format("DownloadFileToBytes - OpenFile, failed: {0}", sftp.LastErrorText)); }
@@ -464,7 +472,8 @@ namespace LordeVan.Utilities.General
 
         /// <summary>
         /// Turns a wildcard into a case-insensitive regex: "?" becomes one character and "*" any
-        /// run. The regex is not anchored, so "a*.txt" also matches "xa1.txt.bak".
+        /// run. The regex is anchored, so "a*.txt" matches the whole name "a1.txt" but not
+        /// "xa1.txt.bak".
         /// </summary>
         private String[] FilterFiles(List<String> filenames, String pattern)
         {
@@ -481,7 +490,7 @@ namespace LordeVan.Utilities.General
                     input = input.Replace("\\?", ".");
                     input = input.Replace("\\*", ".*");
 
-                    Regex regEx = new Regex(input, RegexOptions.IgnoreCase);
+                    Regex regEx = new Regex("^" + input + "$", RegexOptions.IgnoreCase);
 
                     foreach (String filename in filenames)
                     { if (regEx.IsMatch(filename)) { filesMatching.Add(filename); } }

@@ -42,6 +42,9 @@ namespace LordeVan.Utilities.General
 			try
 			{
 				Process shellProcess = Process.Start(shellProcessInfo);
+				// No process is returned when the file is handed to a handler that is already running.
+				if (shellProcess == null)
+				{ return true; }
 
 				using (shellProcess) 
 				{

@@ -17,8 +17,8 @@ namespace LordeVan.Utilities.General.Tests
         [InlineData("a.b@example.com", true)]
         [InlineData("x@[10.0.0.1]", true)]
         [InlineData("no-at-sign", false)]
-        [InlineData("a@b.museum", false)]
-        [InlineData("a+b@example.com", false)]
+        [InlineData("a@b.museum", true)]
+        [InlineData("a+b@example.com", true)]
         public void IsValidEmailChecksTheAddressForm(string address, bool valid)
         {
             Assert.Equal(valid, EmailUtility.isValidEmail(address));

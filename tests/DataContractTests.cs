@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using LordeVan.Utilities.General.ClassObjects;
@@ -44,6 +45,13 @@ namespace LordeVan.Utilities.General.Tests
                 Assert.Equal(2, order.parcels[1].pkid);
                 Assert.Equal("BOX-B", order.parcels[1].reference);
             }
+        }
+
+        [Fact]
+        public void OrderRequestCarriesTheDestinationBarcodeAndTheOriginEmail()
+        {
+            Assert.Equal("D-1", OverTheWire(new OrderRequest { OriginAddressBarcode = "O-1", DestAddressBarcode = "D-1" }).DestAddressBarcode);
+            Assert.Equal("o@example.com", OverTheWire(new OrderRequestOrigin { ContactEmail = "o@example.com" }).ContactEmail);
         }
 
         [Fact]
@@ -95,6 +103,7 @@ namespace LordeVan.Utilities.General.Tests
             Assert.True(parcel.Equals(new OnDemandParcel { pkid = 3, reference = "BOX-A" }));
             Assert.False(parcel.Equals(new OnDemandParcel { pkid = 3, reference = "BOX-B" }));
             Assert.False(parcel.Equals(new RouteParcel { pkid = 3, reference = "BOX-A" }));
+            Assert.Single(new HashSet<OnDemandParcel> { parcel, new OnDemandParcel { pkid = 3, reference = "BOX-A" } });
         }
 
         [Fact]

@@ -17,13 +17,18 @@ namespace LordeVan.Utilities.General.ClassObjects.Base
         
         /// <summary>
         /// Two objects are equal when they have the exact same runtime type and the same JSON, so
-        /// property order and serializer settings matter. GetHashCode is not overridden to match.
+        /// property order and serializer settings matter. GetHashCode follows the same JSON.
         /// </summary>
         public override bool Equals(object other)
         {
             if (other == null || other.GetType() != this.GetType()) return false;
 
             return JsonConvert.SerializeObject(this).Equals(JsonConvert.SerializeObject(other));
+        }
+
+        public override int GetHashCode()
+        {
+            return JsonConvert.SerializeObject(this).GetHashCode();
         }
     }
 }

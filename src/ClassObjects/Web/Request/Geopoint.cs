@@ -39,8 +39,7 @@ namespace LordeVan.Utilities.General.ClassObjects.Web.Request
         }
 
         /// <summary>
-        /// Equals is overridden without GetHashCode, so equal points may hash differently in
-        /// dictionaries or sets.
+        /// Equal points also hash alike, through GetHashCode below.
         /// </summary>
         public override bool Equals(Object obj)
         {
@@ -52,6 +51,11 @@ namespace LordeVan.Utilities.General.ClassObjects.Web.Request
 
             Geopoint p = (Geopoint)obj;
             return (latitude == p.latitude) && (longitude == p.longitude);
+        }
+
+        public override int GetHashCode()
+        {
+            return latitude.GetHashCode() ^ longitude.GetHashCode();
         }
 
     }

@@ -150,7 +150,9 @@ namespace LordeVan.General.PluginAssembly
 					// The empty prefix-to-namespace pair keeps the xmlns:xsi and xmlns:xsd
 					// declarations out of the output.
 					namespaces.Add("", "");
-					XmlSerializer serializer = new XmlSerializer(typeof(appSettings), new XmlRootAttribute("appSettings"));
+					// appSettings carries the same root name, and this constructor's serializer is
+					// cached by the framework, so repeated calls build no new assembly.
+					XmlSerializer serializer = new XmlSerializer(typeof(appSettings));
 					serializer.Serialize(writer, defaults, namespaces);
 					settings = writer.ToString();
 				}
