@@ -9,8 +9,8 @@ using Xunit;
 namespace LordeVan.Utilities.General.Tests
 {
     /// <summary>
-    /// Runs against the FTP server that .ci/run starts; FTP_HOST, FTP_PORT, FTP_USER and
-    /// FTP_PASSWORD point elsewhere.
+    /// Runs against the FTP servers that .ci/run starts; FTP_HOST, FTP_PORT, FTP_ACTIVE_PORT,
+    /// FTP_USER and FTP_PASSWORD point elsewhere.
     /// </summary>
     public class FtpUtilityTests
     {
