@@ -22,12 +22,10 @@ namespace LordeVan.Utilities.General
     private RouteStatusCodes _statusCodes = new RouteStatusCodes();
     private Customer _customer = new Customer();
     /// <summary>
-    /// This field differs from _statusCodes only by letter case. _statusCodes holds the
-    /// RouteStatusCode rows assigned to this stop, while _StatusCodes holds the
-    /// ClassObjects.StatusCodes list exposed as availableStatusCodes. Renaming either one by case
-    /// alone would silently swap which property it backs.
+    /// _statusCodes holds the RouteStatusCode rows assigned to this stop, while _availableStatusCodes
+    /// holds the ClassObjects.StatusCodes list exposed as availableStatusCodes.
     /// </summary>
-    private ClassObjects.StatusCodes _StatusCodes = new ClassObjects.StatusCodes();
+    private ClassObjects.StatusCodes _availableStatusCodes = new ClassObjects.StatusCodes();
 
     /// <summary>
 		/// The unique PKID identifier for this record
@@ -671,8 +669,8 @@ namespace LordeVan.Utilities.General
     {
       // This list is separate from statusCodes. It holds the codes that may be applied to the
       // stop, not the codes already recorded against it.
-      get { return _StatusCodes; }
-      set { _StatusCodes = value; }
+      get { return _availableStatusCodes; }
+      set { _availableStatusCodes = value; }
     }
   }
 }
