@@ -19,7 +19,7 @@ namespace LordeVan.Utilities.General
         public OnDemandParcels GetUnderlyingObject()
         {
             OnDemandParcels retVal = new OnDemandParcels();
-            this.ForEach(p => retVal.Add((Parcel)p.GetUnderlyingObject()));
+            this.ForEach(p => retVal.Add(p.GetUnderlyingObject()));
             return retVal;
         }
     }

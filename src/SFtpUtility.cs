@@ -272,7 +272,7 @@ namespace LordeVan.Utilities.General
                     try
                     {
                         Boolean followLinks = false, isHandle = true;
-                        int fileSize = (int)sftp.GetFileSize32(handle, followLinks, isHandle);
+                        int fileSize = sftp.GetFileSize32(handle, followLinks, isHandle);
 
                         String coding = "ansi";
                         System.Text.StringBuilder fileContents = new System.Text.StringBuilder();
@@ -287,7 +287,7 @@ namespace LordeVan.Utilities.General
                             handle = sftp.OpenFile(fileName, ReadOnly, OpenExisting);
                             if (handle != null)
                             {
-                                fileSize = (int)sftp.GetFileSize32(handle, followLinks, isHandle);
+                                fileSize = sftp.GetFileSize32(handle, followLinks, isHandle);
                                 while (!sftp.Eof(handle))
                                 {
                                     String fileData = sftp.ReadFileText(handle, fileSize, coding);
@@ -346,7 +346,7 @@ namespace LordeVan.Utilities.General
                 if (handle != null)
                 {
                     Boolean followLinks = false, isHandle = true;
-                    int fileSize = (int)sftp.GetFileSize32(handle, followLinks, isHandle);
+                    int fileSize = sftp.GetFileSize32(handle, followLinks, isHandle);
                     List<Byte> fileData = new List<byte>();
 
                     try
