@@ -8,10 +8,10 @@ namespace LordeVan.Utilities.General
         /// <summary>
         /// 1 METER = 0.000621371192237 MILES
         /// </summary>
-        public static decimal converMetersToMiles(decimal miles)
+        public static decimal converMetersToMiles(decimal meters)
         {
-            // The parameter holds meters despite its name. Example: 1609.344 / 1609.344 = 1 mile.
-            return miles / METERS_TO_MILES_CONVERSION_FACTOR;
+            // Example: 1609.344 / 1609.344 = 1 mile.
+            return meters / METERS_TO_MILES_CONVERSION_FACTOR;
         }
 
         /// <summary>
