@@ -44,14 +44,14 @@ namespace LordeVan.Utilities.General
 
         public static String RemoveAllAttributes(String xmlDocument)
         {
-            XmlDocument xWithoutNs = new XmlDocument();
-            xWithoutNs.XmlResolver = null;
-            xWithoutNs.LoadXml(xmlDocument);
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.LoadXml(xmlDocument);
 
-            XmlNode xmlnode = xWithoutNs.FirstChild;
+            XmlNode xmlnode = document.FirstChild;
             RemoveAllAttributes(xmlnode);
 
-            return xWithoutNs.OuterXml;
+            return document.OuterXml;
         }
 
         /// <summary>
@@ -103,12 +103,12 @@ namespace LordeVan.Utilities.General
         {
             String output = null;
 
-            XmlDocument xWithoutNs = new XmlDocument();
-            xWithoutNs.XmlResolver = null;
-            xWithoutNs.LoadXml(xml);
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.LoadXml(xml);
 
-            if (xWithoutNs.FirstChild.NodeType == XmlNodeType.XmlDeclaration)
-            { output = xWithoutNs.FirstChild.OuterXml; }
+            if (document.FirstChild.NodeType == XmlNodeType.XmlDeclaration)
+            { output = document.FirstChild.OuterXml; }
 
             return output;
         }
